@@ -279,7 +279,11 @@ namespace Torvano.Client.Resources.Soldelor
 
 		public Icon GetIcon(string imageName)
 		{
-			return new Icon(GetFile(imageName));
+			// The icon reads its data when it is made, so its stream is disposed here.
+			using (Stream iconStream = GetFile(imageName))
+			{
+				return new Icon(iconStream);
+			}
 		}
 
 		public IGoldStrategy GetGoldStrategy()
@@ -371,8 +375,10 @@ namespace Torvano.Client.Resources.Soldelor
 			// GetFile returns null for a missing resource, and StreamReader then throws
 			// ArgumentNullException.
 			Stream textFileStream = GetFile("Texts." + type + ".txt");
-			var reader = new StreamReader(textFileStream);
-			return reader.ReadToEnd();
+			using (var reader = new StreamReader(textFileStream))
+			{
+				return reader.ReadToEnd();
+			}
 		}
 
 		public string GetTextField(string type, int langaugeCode)
@@ -380,19 +386,21 @@ namespace Torvano.Client.Resources.Soldelor
 			// Language code 1 reads the base file; every other code falls back to the ENG file.
 			string fileName = langaugeCode == 1 ? "Texts.DiffText.txt" : "Texts.DiffText.ENG.txt";
 			Stream textFileStream = GetFile(fileName);
-			var reader = new StreamReader(textFileStream);
-			while (!reader.EndOfStream)
+			using (var reader = new StreamReader(textFileStream))
 			{
-				string line = reader.ReadLine();
-				// Blank lines and lines starting with '#' are skipped; the first line whose key
-				// matches wins, and String.Empty is returned when none does.
-				if (!String.IsNullOrEmpty(line) && !line.Substring(0, 1).Equals("#"))
+				while (!reader.EndOfStream)
 				{
-					string[] splittedLine = line.Split(new[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
-					// A matching line with nothing after the '|' yields a single entry, so reading
-					// index 1 throws.
-					if (splittedLine[0] == type)
-						return splittedLine[1];
+					string line = reader.ReadLine();
+					// Blank lines and lines starting with '#' are skipped; the first line whose key
+					// matches wins, and String.Empty is returned when none does.
+					if (!String.IsNullOrEmpty(line) && !line.Substring(0, 1).Equals("#"))
+					{
+						string[] splittedLine = line.Split(new[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
+						// A matching line with nothing after the '|' yields a single entry, so reading
+						// index 1 throws.
+						if (splittedLine[0] == type)
+							return splittedLine[1];
+					}
 				}
 			}
 			return String.Empty;

@@ -18,11 +18,11 @@ namespace Torvano.Client.Resources.Soldelor
 
 		public Stream GetFile(string FileName)
 		{
-			String str = Assembly.GetExecutingAssembly().GetName().Name;
+			String assemblyName = Assembly.GetExecutingAssembly().GetName().Name;
 
 			// Manifest resource names are "<assembly name>.<path with dots>", so FileName must use
 			// dots, for example "Texts.ErrorCodes.txt".
-			return Assembly.GetExecutingAssembly().GetManifestResourceStream(str + "." + FileName);
+			return Assembly.GetExecutingAssembly().GetManifestResourceStream(assemblyName + "." + FileName);
 		}
 
 		public IEnumerable<string> GetAccountFilters()
@@ -489,10 +489,10 @@ namespace Torvano.Client.Resources.Soldelor
 
 			// Parsed entries are merged onto the loaded table, so codes in the block replace
 			// resource texts and all other codes keep their resource text.
-			Dictionary<int, string> errorCode = ParseErrorCodesBlock(textBlock);
-			foreach (int code in errorCode.Keys)
+			Dictionary<int, string> errorCodes = ParseErrorCodesBlock(textBlock);
+			foreach (int code in errorCodes.Keys)
 			{
-				m_ErrorCodes[code] = errorCode[code];
+				m_ErrorCodes[code] = errorCodes[code];
 			}
 		}
 
